@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
+using ProtoBuf;
 using ProtoBuf.Meta;
 
 public sealed partial class DataSerializer : TypeModel
 {
+	/// <summary>
+	/// Maps each serializable type to its key in this model.
+	/// </summary>
+	static readonly Dictionary<Type, int> knownTypes;
+
 	/// <summary>
 	/// Runs once, before first use of DataSerializer, and fills the table that maps each
 	/// serializable type to its fixed key in this model; nothing else is registered here.
@@ -127,5 +133,83 @@ public sealed partial class DataSerializer : TypeModel
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.Defence_SoldierData), 104);
 		// The only registered type outside the ServerNet.Protocol.Tcp namespace.
 		knownTypes.Add(typeof(ArenaInvadeState), 105);
+	}
+
+	/// <summary>
+	/// The type's key in this model, or -1 when the type is not registered.
+	/// </summary>
+	protected override int GetKeyImpl(Type value)
+	{
+		int key;
+		return knownTypes.TryGetValue(value, out key) ? key : -1;
+	}
+
+	/// <summary>
+	/// Writes the messages whose writers this model holds; other keys write nothing.
+	/// </summary>
+	protected override void Serialize(int key, object value, ProtoWriter dest)
+	{
+		switch (key)
+		{
+		case 7:
+			Write((ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK)value, dest);
+			break;
+		case 9:
+			Write((ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK2)value, dest);
+			break;
+		case 10:
+			Write((ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK3)value, dest);
+			break;
+		case 11:
+			Write((ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK4)value, dest);
+			break;
+		case 12:
+			Write((ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK5)value, dest);
+			break;
+		}
+	}
+
+	/// <summary>
+	/// Reads the messages whose readers this model holds, merging into value or into a new
+	/// message when value is null; other keys read nothing and give null.
+	/// </summary>
+	protected override object Deserialize(int key, object value, ProtoReader source)
+	{
+		switch (key)
+		{
+		case 9:
+			return Read((ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK2)value ?? new ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK2(), source);
+		case 10:
+			return Read((ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK3)value ?? new ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK3(), source);
+		case 11:
+			return Read((ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK4)value ?? new ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK4(), source);
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Writes a data record. The records carry no members, so only the exact type is checked; a
+	/// null record throws.
+	/// </summary>
+	static void Write<T>(T message, ProtoWriter writer)
+	{
+		if ((object)message.GetType() != (object)typeof(T)) TypeModel.ThrowUnexpectedSubtype(typeof(T), message.GetType());
+	}
+
+	/// <summary>
+	/// Reads a data record into message, creating it when message is null, and skips every field
+	/// up to the end of the record.
+	/// </summary>
+	static T Read<T>(T message, ProtoReader reader) where T : new()
+	{
+		if (message == null)
+		{
+			message = new T();
+		}
+		while (reader.ReadFieldHeader() > 0)
+		{
+			reader.SkipField();
+		}
+		return message;
 	}
 }

@@ -18,7 +18,7 @@ public sealed partial class DataSerializer : TypeModel {
             // finds no field 1 must treat the result as zero, and it cannot tell "sent as zero"
             // from "never set".
             if (_val != (ushort)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt16(_val, writer);
             }
         }
@@ -182,14 +182,14 @@ public sealed partial class DataSerializer : TypeModel {
             // sign-extends to a 10-byte varint instead of 1 byte, though it still round-trips to
             // the same value.
             if (_val != (System.SByte)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteSByte(_val, writer);
             }
         }
         {
             System.SByte _val = message.Arena_MatchCount;
             if (_val != (System.SByte)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteSByte(_val, writer);
             }
         }
@@ -216,7 +216,7 @@ public sealed partial class DataSerializer : TypeModel {
         {
             System.Int32 _val = message.DeleteCount;
             if (_val != (System.Int32)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 uses plain varint encoding, not zigzag. Non-negative values are
                 // compact, for example 300 takes 2 bytes, while any negative value costs 10 bytes.
                 // The same holds for fields 22, 23, 33, 43, 44, 46 and 50.
@@ -226,21 +226,21 @@ public sealed partial class DataSerializer : TypeModel {
         {
             System.Int32 _val = message.Friend_Request_Count;
             if (_val != (System.Int32)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
         {
             System.Int32 _val = message.Friend_Count;
             if (_val != (System.Int32)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
         {
             System.SByte _val = message.Arena_AtkCount;
             if (_val != (System.SByte)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteSByte(_val, writer);
             }
         }
@@ -308,7 +308,7 @@ public sealed partial class DataSerializer : TypeModel {
         {
             System.Int32 _val = message.Siege_AtkCount;
             if (_val != (System.Int32)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
@@ -386,14 +386,14 @@ public sealed partial class DataSerializer : TypeModel {
         {
             System.Int32 _val = message.HellInitSpend;
             if (_val != (System.Int32)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(43, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(43, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
         {
             System.Int32 _val = message.HellInitCount;
             if (_val != (System.Int32)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(44, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(44, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
@@ -405,7 +405,7 @@ public sealed partial class DataSerializer : TypeModel {
         {
             System.Int32 _val = message.CaratAccrue;
             if (_val != (System.Int32)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
@@ -415,7 +415,7 @@ public sealed partial class DataSerializer : TypeModel {
             // off the wire, and any non-zero value, including one above Int32.MaxValue, is written
             // in full.
             if (_val != (System.Int64)0L) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt64(_val, writer);
             }
         }
@@ -442,7 +442,7 @@ public sealed partial class DataSerializer : TypeModel {
         {
             System.Int32 _val = message.EXPPackageCount;
             if (_val != (System.Int32)0) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(50, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(50, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
