@@ -11,7 +11,7 @@ public class DataSerializerTests
 {
 	readonly DataSerializer model = new DataSerializer();
 
-	// A message with every scalar at 1 (or -1 where negative is asked for), every DateTime set,
+	// A message with every scalar at 1, every DateTime set,
 	// every single record created and every list holding one entry.
 	static T Filled<T>() where T : new()
 	{
