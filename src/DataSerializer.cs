@@ -80,8 +80,6 @@ public sealed partial class DataSerializer : TypeModel
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_SYSTEM_MESSAGE_ACK), 53);
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_REVIEW_REQ), 54);
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_REVIEW_ACK), 55);
-		// Keys 0 to 69 hold the message types; from here on the entries are the data records those
-		// messages carry.
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_CHEAT_SOLDIER_REQ), 56);
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_CHEAT_SOLDIER_ACK), 57);
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_CHEAT_ITEM_REQ), 58);
@@ -96,6 +94,8 @@ public sealed partial class DataSerializer : TypeModel
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_CHEAT_DUNGEON_ACK), 67);
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_CHEAT_VIP_LEVEL_REQ), 68);
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.C2G_CHEAT_VIP_LEVEL_ACK), 69);
+		// Keys 0 to 69 hold the message types; from here on the entries are the data records those
+		// messages carry.
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.SSoldierData), 70);
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.SItemData), 71);
 		knownTypes.Add(typeof(ServerNet.Protocol.Tcp.SUserData), 72);
