@@ -11,13 +11,13 @@ public sealed partial class DataSerializer : TypeModel {
     private static void Write(global::ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK message, ProtoBuf.ProtoWriter writer) {
         // Only the exact type is accepted. A derived instance would carry members this writer
         // knows nothing about, so it throws rather than silently dropping them.
-        if ((object)message.GetType() != (object)typeof(global::ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK), message.GetType());
+        if (message.GetType() != typeof(global::ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ServerNet.Protocol.Tcp.C2G_USER_DATA_ACK), message.GetType());
         {
             ushort _val = message.Result;
             // Zero is the protobuf default, so it is left off the wire entirely. A reader that
             // finds no field 1 must treat the result as zero, and it cannot tell "sent as zero"
             // from "never set".
-            if (_val != (ushort)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt16(_val, writer);
             }
@@ -181,14 +181,14 @@ public sealed partial class DataSerializer : TypeModel {
             // Signed bytes are widened and written as a varint. A negative count such as -1
             // sign-extends to a 10-byte varint instead of 1 byte, though it still round-trips to
             // the same value.
-            if (_val != (System.SByte)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteSByte(_val, writer);
             }
         }
         {
             System.SByte _val = message.Arena_MatchCount;
-            if (_val != (System.SByte)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteSByte(_val, writer);
             }
@@ -215,7 +215,7 @@ public sealed partial class DataSerializer : TypeModel {
         }
         {
             System.Int32 _val = message.DeleteCount;
-            if (_val != (System.Int32)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, writer);
                 // WriteInt32 uses plain varint encoding, not zigzag. Non-negative values are
                 // compact, for example 300 takes 2 bytes, while any negative value costs 10 bytes.
@@ -225,21 +225,21 @@ public sealed partial class DataSerializer : TypeModel {
         }
         {
             System.Int32 _val = message.Friend_Request_Count;
-            if (_val != (System.Int32)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
         {
             System.Int32 _val = message.Friend_Count;
-            if (_val != (System.Int32)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
         {
             System.SByte _val = message.Arena_AtkCount;
-            if (_val != (System.SByte)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteSByte(_val, writer);
             }
@@ -307,7 +307,7 @@ public sealed partial class DataSerializer : TypeModel {
         }
         {
             System.Int32 _val = message.Siege_AtkCount;
-            if (_val != (System.Int32)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
@@ -385,14 +385,14 @@ public sealed partial class DataSerializer : TypeModel {
         }
         {
             System.Int32 _val = message.HellInitSpend;
-            if (_val != (System.Int32)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(43, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
         }
         {
             System.Int32 _val = message.HellInitCount;
-            if (_val != (System.Int32)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(44, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
@@ -404,7 +404,7 @@ public sealed partial class DataSerializer : TypeModel {
         }
         {
             System.Int32 _val = message.CaratAccrue;
-            if (_val != (System.Int32)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }
@@ -414,7 +414,7 @@ public sealed partial class DataSerializer : TypeModel {
             // A 64-bit value takes the same default-skip rule. Omitting 0L keeps an unset reward
             // off the wire, and any non-zero value, including one above Int32.MaxValue, is written
             // in full.
-            if (_val != (System.Int64)0L) {
+            if (_val != 0L) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt64(_val, writer);
             }
@@ -441,7 +441,7 @@ public sealed partial class DataSerializer : TypeModel {
         }
         {
             System.Int32 _val = message.EXPPackageCount;
-            if (_val != (System.Int32)0) {
+            if (_val != 0) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(50, ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(_val, writer);
             }

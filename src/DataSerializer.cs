@@ -193,7 +193,7 @@ public sealed partial class DataSerializer : TypeModel
 	/// </summary>
 	static void Write<T>(T message, ProtoWriter writer)
 	{
-		if ((object)message.GetType() != (object)typeof(T)) TypeModel.ThrowUnexpectedSubtype(typeof(T), message.GetType());
+		if (message.GetType() != typeof(T)) TypeModel.ThrowUnexpectedSubtype(typeof(T), message.GetType());
 	}
 
 	/// <summary>
