@@ -30,8 +30,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SShopData> shopList = message.ShopList;
         if( shopList != null )
         {
-            List<ServerNet.Protocol.Tcp.SShopData> shops = shopList;
-            foreach( ServerNet.Protocol.Tcp.SShopData shop in shops )
+            foreach( ServerNet.Protocol.Tcp.SShopData shop in shopList )
             {
                 ProtoWriter.WriteFieldHeader( 2, WireType.String, writer );
                 // StartSubItem with a null instance reserves the length prefix, and EndSubItem
@@ -46,8 +45,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SRecommendFriend> recommendFriendList = message.RecommendFriendList;
         if( recommendFriendList != null )
         {
-            List<ServerNet.Protocol.Tcp.SRecommendFriend> friends = recommendFriendList;
-            foreach( ServerNet.Protocol.Tcp.SRecommendFriend friend in friends )
+            foreach( ServerNet.Protocol.Tcp.SRecommendFriend friend in recommendFriendList )
             {
                 ProtoWriter.WriteFieldHeader( 3, WireType.String, writer );
                 SubItemToken friendToken = ProtoWriter.StartSubItem( null, writer );
@@ -88,8 +86,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SSiegeAtkWeapon> siegeAtkWeaponList = message.SiegeAtkWeaponList;
         if( siegeAtkWeaponList != null )
         {
-            List<ServerNet.Protocol.Tcp.SSiegeAtkWeapon> atkWeapons = siegeAtkWeaponList;
-            foreach( ServerNet.Protocol.Tcp.SSiegeAtkWeapon atkWeapon in atkWeapons )
+            foreach( ServerNet.Protocol.Tcp.SSiegeAtkWeapon atkWeapon in siegeAtkWeaponList )
             {
                 ProtoWriter.WriteFieldHeader( 9, WireType.String, writer );
                 SubItemToken atkWeaponToken = ProtoWriter.StartSubItem( null, writer );
@@ -100,8 +97,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SSiegeDefWeapon> siegeDefWeaponList = message.SiegeDefWeaponList;
         if( siegeDefWeaponList != null )
         {
-            List<ServerNet.Protocol.Tcp.SSiegeDefWeapon> defWeapons = siegeDefWeaponList;
-            foreach( ServerNet.Protocol.Tcp.SSiegeDefWeapon defWeapon in defWeapons )
+            foreach( ServerNet.Protocol.Tcp.SSiegeDefWeapon defWeapon in siegeDefWeaponList )
             {
                 ProtoWriter.WriteFieldHeader( 10, WireType.String, writer );
                 SubItemToken defWeaponToken = ProtoWriter.StartSubItem( null, writer );
@@ -120,8 +116,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SStarCondition> starConditionList = message.StarConditionList;
         if( starConditionList != null )
         {
-            List<ServerNet.Protocol.Tcp.SStarCondition> starConditions = starConditionList;
-            foreach( ServerNet.Protocol.Tcp.SStarCondition starCondition in starConditions )
+            foreach( ServerNet.Protocol.Tcp.SStarCondition starCondition in starConditionList )
             {
                 ProtoWriter.WriteFieldHeader( 12, WireType.String, writer );
                 SubItemToken starConditionToken = ProtoWriter.StartSubItem( null, writer );
@@ -557,8 +552,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SSoldierData> soldierDataList = message.SoldierDataList;
         if( soldierDataList != null )
         {
-            List<ServerNet.Protocol.Tcp.SSoldierData> soldiers = soldierDataList;
-            foreach( ServerNet.Protocol.Tcp.SSoldierData soldier in soldiers )
+            foreach( ServerNet.Protocol.Tcp.SSoldierData soldier in soldierDataList )
             {
                 ProtoWriter.WriteFieldHeader( 1, WireType.String, writer );
                 SubItemToken soldierToken = ProtoWriter.StartSubItem( null, writer );
@@ -627,8 +621,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SItemData> itemDataList = message.ItemDataList;
         if( itemDataList != null )
         {
-            List<ServerNet.Protocol.Tcp.SItemData> items = itemDataList;
-            foreach( ServerNet.Protocol.Tcp.SItemData item in items )
+            foreach( ServerNet.Protocol.Tcp.SItemData item in itemDataList )
             {
                 ProtoWriter.WriteFieldHeader( 1, WireType.String, writer );
                 SubItemToken itemToken = ProtoWriter.StartSubItem( null, writer );
@@ -639,8 +632,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SMaterialItemData> materialItemDataList = message.MaterialItemDataList;
         if( materialItemDataList != null )
         {
-            List<ServerNet.Protocol.Tcp.SMaterialItemData> materials = materialItemDataList;
-            foreach( ServerNet.Protocol.Tcp.SMaterialItemData material in materials )
+            foreach( ServerNet.Protocol.Tcp.SMaterialItemData material in materialItemDataList )
             {
                 ProtoWriter.WriteFieldHeader( 2, WireType.String, writer );
                 SubItemToken materialToken = ProtoWriter.StartSubItem( null, writer );
@@ -733,8 +725,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SQuest> questList = message.QuestList;
         if( questList != null )
         {
-            List<ServerNet.Protocol.Tcp.SQuest> quests = questList;
-            foreach( ServerNet.Protocol.Tcp.SQuest quest in quests )
+            foreach( ServerNet.Protocol.Tcp.SQuest quest in questList )
             {
                 ProtoWriter.WriteFieldHeader( 1, WireType.String, writer );
                 SubItemToken questToken = ProtoWriter.StartSubItem( null, writer );
@@ -753,8 +744,7 @@ public sealed partial class DataSerializer
         List<ServerNet.Protocol.Tcp.SGuildMember> guildMemberList = message.GuildMemberList;
         if( guildMemberList != null )
         {
-            List<ServerNet.Protocol.Tcp.SGuildMember> members = guildMemberList;
-            foreach( ServerNet.Protocol.Tcp.SGuildMember member in members )
+            foreach( ServerNet.Protocol.Tcp.SGuildMember member in guildMemberList )
             {
                 ProtoWriter.WriteFieldHeader( 3, WireType.String, writer );
                 SubItemToken memberToken = ProtoWriter.StartSubItem( null, writer );
