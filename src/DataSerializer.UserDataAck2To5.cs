@@ -244,18 +244,15 @@ public sealed partial class DataSerializer
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<ServerNet.Protocol.Tcp.SShopData> target = list;
-                    // Each element starts from default(T). For a class that means null, so the
-                    // element Read overload has to create the instance itself.
-                    ServerNet.Protocol.Tcp.SShopData empty = default( ServerNet.Protocol.Tcp.SShopData );
-                    ServerNet.Protocol.Tcp.SShopData seed = empty;
                     // StartSubItem limits the reader to the element's length prefix. EndSubItem
                     // must run after the element is read, so the stream is left positioned exactly
                     // after that element.
                     SubItemToken token = ProtoReader.StartSubItem( reader );
-                    ServerNet.Protocol.Tcp.SShopData item = Read( seed, reader );
+                    // Each element starts from default(T). For a class that means null, so the
+                    // element Read overload has to create the instance itself.
+                    ServerNet.Protocol.Tcp.SShopData item = Read( default( ServerNet.Protocol.Tcp.SShopData ), reader );
                     ProtoReader.EndSubItem( token, reader );
-                    target.Add( item );
+                    list.Add( item );
                 }
                 while( reader.TryReadFieldHeader( fieldNumber ) );
                 // The property is only assigned when a new list was created. If the message
@@ -278,13 +275,10 @@ public sealed partial class DataSerializer
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<ServerNet.Protocol.Tcp.SRecommendFriend> target = list;
-                    ServerNet.Protocol.Tcp.SRecommendFriend empty = default( ServerNet.Protocol.Tcp.SRecommendFriend );
-                    ServerNet.Protocol.Tcp.SRecommendFriend seed = empty;
                     SubItemToken token = ProtoReader.StartSubItem( reader );
-                    ServerNet.Protocol.Tcp.SRecommendFriend item = Read( seed, reader );
+                    ServerNet.Protocol.Tcp.SRecommendFriend item = Read( default( ServerNet.Protocol.Tcp.SRecommendFriend ), reader );
                     ProtoReader.EndSubItem( token, reader );
-                    target.Add( item );
+                    list.Add( item );
                 }
                 while( reader.TryReadFieldHeader( fieldNumber ) );
                 original = ( original == list ) ? null : list;
@@ -337,14 +331,10 @@ public sealed partial class DataSerializer
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<ServerNet.Protocol.Tcp.SSiegeAtkWeapon> target = list;
-                    ServerNet.Protocol.Tcp.SSiegeAtkWeapon empty;
-                    empty = default( ServerNet.Protocol.Tcp.SSiegeAtkWeapon );
-                    ServerNet.Protocol.Tcp.SSiegeAtkWeapon seed = empty;
                     SubItemToken token = ProtoReader.StartSubItem( reader );
-                    ServerNet.Protocol.Tcp.SSiegeAtkWeapon item = Read( seed, reader );
+                    ServerNet.Protocol.Tcp.SSiegeAtkWeapon item = Read( default( ServerNet.Protocol.Tcp.SSiegeAtkWeapon ), reader );
                     ProtoReader.EndSubItem( token, reader );
-                    target.Add( item );
+                    list.Add( item );
                 }
                 while( reader.TryReadFieldHeader( fieldNumber ) );
                 original = ( original == list ) ? null : list;
@@ -365,13 +355,10 @@ public sealed partial class DataSerializer
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<ServerNet.Protocol.Tcp.SSiegeDefWeapon> target = list;
-                    ServerNet.Protocol.Tcp.SSiegeDefWeapon empty = default( ServerNet.Protocol.Tcp.SSiegeDefWeapon );
-                    ServerNet.Protocol.Tcp.SSiegeDefWeapon seed = empty;
                     SubItemToken token = ProtoReader.StartSubItem( reader );
-                    ServerNet.Protocol.Tcp.SSiegeDefWeapon item = Read( seed, reader );
+                    ServerNet.Protocol.Tcp.SSiegeDefWeapon item = Read( default( ServerNet.Protocol.Tcp.SSiegeDefWeapon ), reader );
                     ProtoReader.EndSubItem( token, reader );
-                    target.Add( item );
+                    list.Add( item );
                 }
                 while( reader.TryReadFieldHeader( fieldNumber ) );
                 original = ( original == list ) ? null : list;
@@ -406,13 +393,10 @@ public sealed partial class DataSerializer
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<ServerNet.Protocol.Tcp.SStarCondition> target = list;
-                    ServerNet.Protocol.Tcp.SStarCondition empty = default( ServerNet.Protocol.Tcp.SStarCondition );
-                    ServerNet.Protocol.Tcp.SStarCondition seed = empty;
                     SubItemToken token = ProtoReader.StartSubItem( reader );
-                    ServerNet.Protocol.Tcp.SStarCondition item = Read( seed, reader );
+                    ServerNet.Protocol.Tcp.SStarCondition item = Read( default( ServerNet.Protocol.Tcp.SStarCondition ), reader );
                     ProtoReader.EndSubItem( token, reader );
-                    target.Add( item );
+                    list.Add( item );
                 }
                 while( reader.TryReadFieldHeader( fieldNumber ) );
                 original = ( original == list ) ? null : list;
@@ -589,13 +573,10 @@ public sealed partial class DataSerializer
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<ServerNet.Protocol.Tcp.SSoldierData> target = list;
-                    ServerNet.Protocol.Tcp.SSoldierData empty = default( ServerNet.Protocol.Tcp.SSoldierData );
-                    ServerNet.Protocol.Tcp.SSoldierData seed = empty;
                     SubItemToken token = ProtoReader.StartSubItem( reader );
-                    ServerNet.Protocol.Tcp.SSoldierData item = Read( seed, reader );
+                    ServerNet.Protocol.Tcp.SSoldierData item = Read( default( ServerNet.Protocol.Tcp.SSoldierData ), reader );
                     ProtoReader.EndSubItem( token, reader );
-                    target.Add( item );
+                    list.Add( item );
                 }
                 while( reader.TryReadFieldHeader( fieldNumber ) );
                 original = ( original == list ) ? null : list;
@@ -666,13 +647,10 @@ public sealed partial class DataSerializer
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<ServerNet.Protocol.Tcp.SItemData> target = list;
-                    ServerNet.Protocol.Tcp.SItemData empty = default( ServerNet.Protocol.Tcp.SItemData );
-                    ServerNet.Protocol.Tcp.SItemData seed = empty;
                     SubItemToken token = ProtoReader.StartSubItem( reader );
-                    ServerNet.Protocol.Tcp.SItemData item = Read( seed, reader );
+                    ServerNet.Protocol.Tcp.SItemData item = Read( default( ServerNet.Protocol.Tcp.SItemData ), reader );
                     ProtoReader.EndSubItem( token, reader );
-                    target.Add( item );
+                    list.Add( item );
                 }
                 while( reader.TryReadFieldHeader( fieldNumber ) );
                 original = ( original == list ) ? null : list;
@@ -693,13 +671,10 @@ public sealed partial class DataSerializer
                 int fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<ServerNet.Protocol.Tcp.SMaterialItemData> target = list;
-                    ServerNet.Protocol.Tcp.SMaterialItemData empty = default( ServerNet.Protocol.Tcp.SMaterialItemData );
-                    ServerNet.Protocol.Tcp.SMaterialItemData seed = empty;
                     SubItemToken token = ProtoReader.StartSubItem( reader );
-                    ServerNet.Protocol.Tcp.SMaterialItemData item = Read( seed, reader );
+                    ServerNet.Protocol.Tcp.SMaterialItemData item = Read( default( ServerNet.Protocol.Tcp.SMaterialItemData ), reader );
                     ProtoReader.EndSubItem( token, reader );
-                    target.Add( item );
+                    list.Add( item );
                 }
                 while( reader.TryReadFieldHeader( fieldNumber ) );
                 original = ( original == list ) ? null : list;
