@@ -378,8 +378,7 @@ public sealed partial class DataSerializer
                 SubItemToken token = ProtoReader.StartSubItem( reader );
                 ServerNet.Protocol.Tcp.SStar result = Read( existing, reader );
                 ProtoReader.EndSubItem( token, reader );
-                ServerNet.Protocol.Tcp.SStar value = result;
-                message.StarData = value;
+                message.StarData = result;
             }
                 break;
             case 12:
@@ -418,8 +417,7 @@ public sealed partial class DataSerializer
                 SubItemToken token = ProtoReader.StartSubItem( reader );
                 ServerNet.Protocol.Tcp.SSiegeSend result = Read( existing, reader );
                 ProtoReader.EndSubItem( token, reader );
-                ServerNet.Protocol.Tcp.SSiegeSend value = result;
-                message.SiegeSendData = value;
+                message.SiegeSendData = result;
             }
                 break;
             case 15:
@@ -428,8 +426,7 @@ public sealed partial class DataSerializer
                 SubItemToken token = ProtoReader.StartSubItem( reader );
                 ServerNet.Protocol.Tcp.SPanterData result = Read( existing, reader );
                 ProtoReader.EndSubItem( token, reader );
-                ServerNet.Protocol.Tcp.SPanterData value = result;
-                message.PanterData = value;
+                message.PanterData = result;
             }
                 break;
             case 16:
@@ -444,8 +441,7 @@ public sealed partial class DataSerializer
                 SubItemToken token = ProtoReader.StartSubItem( reader );
                 ServerNet.Protocol.Tcp.STR_AccessTime result = Read( existing, reader );
                 ProtoReader.EndSubItem( token, reader );
-                ServerNet.Protocol.Tcp.STR_AccessTime value = result;
-                message.TR_AccessTime = value;
+                message.TR_AccessTime = result;
             }
                 break;
             case 18:
@@ -454,8 +450,7 @@ public sealed partial class DataSerializer
                 SubItemToken token = ProtoReader.StartSubItem( reader );
                 ServerNet.Protocol.Tcp.STR_KeyReward result = Read( existing, reader );
                 ProtoReader.EndSubItem( token, reader );
-                ServerNet.Protocol.Tcp.STR_KeyReward value = result;
-                message.Tr_KeyReward = value;
+                message.Tr_KeyReward = result;
             }
                 break;
             case 19:
@@ -464,8 +459,7 @@ public sealed partial class DataSerializer
                 SubItemToken token = ProtoReader.StartSubItem( reader );
                 ServerNet.Protocol.Tcp.SShopTimeBuy result = Read( existing, reader );
                 ProtoReader.EndSubItem( token, reader );
-                ServerNet.Protocol.Tcp.SShopTimeBuy value = result;
-                message.ShopTimeBuy = value;
+                message.ShopTimeBuy = result;
             }
                 break;
             case 20:
